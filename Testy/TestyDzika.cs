@@ -53,13 +53,16 @@ public class TestyDzika
     public void SkokISpadanie()
     {
         var dzik = Dzik("Jump");
-        Graj(dzik, 2);
+        Graj(dzik, 3);
         Assert.Equal(Stan.SKOK, StanDzika(dzik));
-        Graj(dzik, 28);
+        Graj(dzik, 27);
         Assert.InRange(dzik.transform.position.y, 1.85f, 2f);
         Input.SetAxis("Jump", 0);
         Graj(dzik, 35);
         Assert.True(dzik.GetComponent<CharacterController>().isGrounded);
+        dzik.transform.position.y = 1;
+        Graj(dzik, 1);
+        Assert.InRange(dzik.transform.position.y, 0.9f, 1);
     }
 
     [Fact]

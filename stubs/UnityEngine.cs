@@ -1,4 +1,4 @@
-// A plain stand-in for Unity, which can't be had here: the members that are called, a floor at y = 0.
+// A stand-in for Unity, with a floor at y = 0.
 using System;
 using System.Collections.Generic;
 using static System.Reflection.BindingFlags;

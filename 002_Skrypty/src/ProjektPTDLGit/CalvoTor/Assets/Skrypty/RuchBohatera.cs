@@ -26,7 +26,7 @@ public class RuchBohatera : MonoBehaviour
         wektorPredkosci.y += g * Time.deltaTime;
         if (fGrunt && wektorPredkosci.y < 0) 
         {  
-            wektorPredkosci.y = -54;
+            wektorPredkosci.y = -2f;
         }
         kontroler.Move(wektorPredkosci * Time.deltaTime);
     }
@@ -55,7 +55,7 @@ public class RuchBohatera : MonoBehaviour
             GetComponent<AnimacjaDzikiego>().PrzelaczAnimacje(RuchBohatera.constV);
             v = GetComponent<AnimacjaDzikiego>().wspolczynnikZmianyPredkosci;
         }
-        else
+        else if (fGrunt)
         {
             GetComponent<AnimacjaDzikiego>().StanAnimacji = AnimacjaDzikiego.STAN_ANIMACJI.CZEKAJ;
         }
