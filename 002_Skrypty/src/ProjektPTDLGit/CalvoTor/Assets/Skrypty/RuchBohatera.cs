@@ -52,7 +52,7 @@ public class RuchBohatera : MonoBehaviour
                 GetComponent<AnimacjaDzikiego>().wspolczynnikZmianyPredkosci = constV;
             }
 
-            GetComponent<AnimacjaDzikiego>().PrzelaczAnimacje(RuchBohatera.constV);
+            GetComponent<AnimacjaDzikiego>().PrzelaczAnimacje(constV);
             v = GetComponent<AnimacjaDzikiego>().wspolczynnikZmianyPredkosci;
         }
         else if (fGrunt)
