@@ -43,9 +43,9 @@ public class RuchBohatera : MonoBehaviour
             float wygladzanyKat = Mathf.SmoothDampAngle(transform.eulerAngles.y, docelowyKat, ref buforBiezacegoWygladzania, wygladzenie);
             transform.rotation = Quaternion.Euler(0, wygladzanyKat, 0);
 
-            Vector3 wektor2 = Quaternion.Euler(0, docelowyKat, 0) * Vector3.forward;
+            Vector3 kierunekRuchu = Quaternion.Euler(0, docelowyKat, 0) * Vector3.forward;
 
-            kontroler.Move(wektor2.normalized * v * Time.deltaTime);
+            kontroler.Move(kierunekRuchu.normalized * v * Time.deltaTime);
             if (GetComponent<AnimacjaDzikiego>().StanAnimacji== AnimacjaDzikiego.STAN_ANIMACJI.CZEKAJ)
             {
                 GetComponent<AnimacjaDzikiego>().StanAnimacji = AnimacjaDzikiego.STAN_ANIMACJI.SPACER;
